@@ -1,0 +1,8 @@
+public enum CtrlTypes
+{
+    CTRL_C_EVENT = 0,
+    CTRL_BREAK_EVENT,
+    CTRL_CLOSE_EVENT,
+    CTRL_LOGOFF_EVENT = 5,
+    CTRL_SHUTDOWN_EVENT
+}
