@@ -32,6 +32,9 @@ namespace SeeEyeShotViewer
 
         public static void ClearCurrentConsoleLine()
         {
+            if (Console.IsOutputRedirected)
+                return;
+            Console.Write("\r" + new string(' ', Console.WindowWidth - 1) + "\r");
         }
 
         [STAThread]

@@ -48,7 +48,7 @@ namespace SeeEyeShotViewer
         public static double ConvertStringValueToDouble(string strValue)
         {
             strValue = strValue.Replace(".", ",");
-            double x = double.Parse(strValue);
+            double x = double.Parse(strValue, System.Globalization.CultureInfo.GetCultureInfo("fr-FR"));
             return x ;
         }
 
@@ -81,7 +81,7 @@ namespace SeeEyeShotViewer
             if (strValue != "")
             {
                 strValue = strValue.Replace(".", ",");
-                x = double.Parse(strValue);
+                x = double.Parse(strValue, System.Globalization.CultureInfo.GetCultureInfo("fr-FR"));
             }
             return x;
         }

@@ -826,6 +826,8 @@ namespace SeeEyeShotViewer
 
         public void LogToFile(string textToLog)
         {
+            File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "SeeEyeShotViewer.log",
+                DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + textToLog + Environment.NewLine);
         }
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
