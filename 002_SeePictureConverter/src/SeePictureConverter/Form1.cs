@@ -100,7 +100,7 @@ namespace SeePdfConverter
 		{
 			// create the temp Directory
 			string systemTempDirectory = Path.GetTempPath();
-			tempDirectory = systemTempDirectory + @"SeePdfConverter\";
+			tempDirectory = systemTempDirectory + "SeePdfConverter" + Path.DirectorySeparatorChar;
 			if (!Directory.Exists(tempDirectory)) 
 				Directory.CreateDirectory(tempDirectory);
 
@@ -370,7 +370,7 @@ namespace SeePdfConverter
 				
 				for(int idx = 0; idx < pageCount; idx++)
 				{
-					string pictureName = tempDirectory + @"\" + fileName + idx + extension;
+					string pictureName = tempDirectory + Path.DirectorySeparatorChar + fileName + idx + extension;
 					if(! viewer.WriteBitmap(idx, BitmapFormat.bf_RGBA, pictureName, 0, 0, 0, 0))
 						MessageBox.Show("Saving the file was not successful!\n" + pictureName);
 				}
