@@ -34,7 +34,7 @@ namespace SeeEyeShotViewer
         {
             if (Console.IsOutputRedirected)
                 return;
-            Console.Write("\r" + new string(' ', Console.WindowWidth - 1) + "\r");
+            Console.Write("\r" + new string(' ', Math.Max(Console.WindowWidth - 1, 0)) + "\r");
         }
 
         [STAThread]
