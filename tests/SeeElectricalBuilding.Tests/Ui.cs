@@ -29,7 +29,7 @@ namespace SeeElectricalBuilding.Tests
         public static void Key(string key)
         {
             Process.Start("xdotool", "key " + key).WaitForExit();
-            Pump();
+            Pump(500);
         }
 
         // Runs the action while a timer cancels each modal dialog it opens; returns their texts.
