@@ -38,6 +38,7 @@ namespace WPViewPDF
         private string _licenseName;
         private string _licenseKey;
         private string _document;
+        private int _pageCount;
 
         public eViewOptions ViewOptions { get; set; }
         public eViewControls ViewControls { get; set; }
@@ -56,14 +57,15 @@ namespace WPViewPDF
         public void AppendFromFile(string path)
         {
             _document = path;
+            Match pages = Regex.Match(Run("pdfinfo", Quote(path)), @"^Pages:\s*(\d+)", RegexOptions.Multiline);
+            _pageCount = pages.Success ? int.Parse(pages.Groups[1].Value) : 0;
         }
 
         public int PageCount
         {
             get
             {
-                Match pages = Regex.Match(Run("pdfinfo", Quote(_document)), @"^Pages:\s*(\d+)", RegexOptions.Multiline);
-                return pages.Success ? int.Parse(pages.Groups[1].Value) : 0;
+                return _pageCount;
             }
         }
 
