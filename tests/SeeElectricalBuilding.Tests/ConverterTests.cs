@@ -31,7 +31,9 @@ namespace SeeElectricalBuilding.Tests
         {
             Ui.Find<ListView>(form, "listView").Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
             Ui.Find<Button>(form, "nextCtrl").PerformClick();
-            return Ui.Find<SeeDrawingControl>(form, "seeDrawingControl");
+            var drawing = Ui.Find<SeeDrawingControl>(form, "seeDrawingControl");
+            drawing.Refresh();
+            return drawing;
         }
 
         private static bool IsContent(Color color)
@@ -131,10 +133,13 @@ namespace SeeElectricalBuilding.Tests
             string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpeg");
             var form = Open(output: output);
             var drawing = ShowPage(form, "two-pages0.jpeg");
-            Ui.Find<Button>(form, "rotateRight").PerformClick();
+            foreach (string tool in new[] { "rotateRight", "grayScaleCtrl", "cropCtrl" })
+                Ui.Find<Button>(form, tool).PerformClick();
             Ui.Find<Button>(form, "finishCtrl").PerformClick();
 
             Assert.Equal(DialogResult.OK, form.DialogResult);
+            using (Bitmap saved = SeeDrawingControl.LoadPicture(output))
+                Assert.InRange(saved.Width, 52, 56);
             Assert.Equal(File.ReadAllBytes(drawing.FilePath), File.ReadAllBytes(output));
 
             form = Open();

@@ -100,8 +100,7 @@ namespace SeePdfConverter
 
 		public void OnGrayscale(object sender, EventArgs e)
 		{
-			Bitmap gray = new Bitmap(picture.Width, picture.Height);
-			gray.SetResolution(picture.HorizontalResolution, picture.VerticalResolution);
+			Bitmap gray = picture.Clone(new Rectangle(0, 0, picture.Width, picture.Height), picture.PixelFormat);
 			ImageAttributes attributes = new ImageAttributes();
 			float[] luminance = { 0.299f, 0.587f, 0.114f };
 			attributes.SetColorMatrix(new ColorMatrix(new float[][] {
@@ -156,10 +155,13 @@ namespace SeePdfConverter
 		//--------------------------------------------------------------------------------
 		//	helpers: every edit is saved back to the file in the picture's own format
 		//--------------------------------------------------------------------------------
+		// a copy that was never drawn is turned: libgdiplus corrupts its heap turning a drawn 24-bit bitmap in place;
+		// copies keep the resolution, which a JPEG without one (0 dpi) could not be given back
 		private void Transform(RotateFlipType type)
 		{
-			picture.RotateFlip(type);
-			Save();
+			Bitmap turned = picture.Clone(new Rectangle(0, 0, picture.Width, picture.Height), picture.PixelFormat);
+			turned.RotateFlip(type);
+			Replace(turned);
 		}
 
 		private void Replace(Bitmap edited)
@@ -204,7 +206,6 @@ namespace SeePdfConverter
 			if (area.Width <= 0 || area.Height <= 0)
 				return;
 			Bitmap part = picture.Clone(area, picture.PixelFormat);
-			part.SetResolution(picture.HorizontalResolution, picture.VerticalResolution);
 			Replace(part);
 		}
 	}
