@@ -1,5 +1,6 @@
 // Stand-in for Eyeshot's devDept.Eyeshot.Entities (a commercial library no registry serves):
 // every entity keeps its points, its layer and its colour; nothing is rendered.
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -79,9 +80,15 @@ namespace devDept.Eyeshot.Entities
 
     public class EllipticalArc : Entity
     {
+        // its points: the centre, then the arc's ends (angles in radians)
         public EllipticalArc(Point3D center, double radiusX, double radiusY, double startAngle, double endAngle)
-            : base(center)
+            : base(center, At(center, radiusX, radiusY, startAngle), At(center, radiusX, radiusY, endAngle))
         {
+        }
+
+        private static Point3D At(Point3D center, double radiusX, double radiusY, double angle)
+        {
+            return new Point3D(center.X + radiusX * Math.Cos(angle), center.Y + radiusY * Math.Sin(angle), center.Z);
         }
     }
 

@@ -78,6 +78,10 @@ namespace SeeElectricalBuilding.Tests
             Assert.True(Ui.Find<Control>(form, "panelControlTools").Visible);
             Assert.False(Ui.Find<ListView>(form, "listView").Visible);
             Assert.Equal(Path.Combine(Temp, "two-pages1.jpeg"), Path.GetFullPath(drawing.FilePath));
+            drawing.FilePath = Pdf;
+            Assert.ThrowsAny<ArgumentException>(() => drawing.OnDraw());
+            var messages = Ui.ClosingDialogs(() => Ui.Find<Button>(form, "propertiesCtrl").PerformClick());
+            Assert.Contains("Size: 134 x 200 pixels", messages.Single());
 
             Ui.Find<Button>(form, "previousCtrl").PerformClick();
             Assert.True(Ui.Find<ListView>(form, "listView").Visible);
@@ -92,21 +96,22 @@ namespace SeeElectricalBuilding.Tests
         [InlineData("flipHorizontalCtrl", 267, 134, 236, 20)]
         [InlineData("flipVerticalCtrl", 267, 134, 30, 113)]
         [InlineData("grayScaleCtrl", 267, 134, 30, 20)]
+        [InlineData("grayScaleCtrl", 267, 134, 30, 20, ".gif")]
         [InlineData("cropCtrl", 81, 54, 1, 1)]
         [InlineData("trimLeftCtrl", 241, 134, 1, 20)]
         [InlineData("trimRightCtrl", 107, 134, 30, 20)]
         [InlineData("trimTopCtrl", 267, 121, 30, 1)]
         [InlineData("trimBottomCtrl", 267, 67, 30, 20)]
-        public void EachTool_ChangesThePictureAndItsFile(string tool, int width, int height, int x, int y)
+        public void EachTool_ChangesThePictureAndItsFile(string tool, int width, int height, int x, int y, string extension = ".png")
         {
-            var form = Open(".png");
-            var drawing = ShowPage(form, "two-pages0.png");
+            var form = Open(extension);
+            var drawing = ShowPage(form, "two-pages0" + extension);
 
             Ui.Find<Button>(form, tool).PerformClick();
 
             using (Bitmap saved = SeeDrawingControl.LoadPicture(drawing.FilePath))
             {
-                Assert.Equal(ImageFormat.Png, saved.RawFormat);
+                Assert.Equal(extension == ".gif" ? ImageFormat.Gif : ImageFormat.Png, saved.RawFormat);
                 Assert.InRange(saved.Width, width - 2, width + 2);
                 Assert.InRange(saved.Height, height - 2, height + 2);
                 Color probe = saved.GetPixel(x, y);
@@ -131,6 +136,7 @@ namespace SeeElectricalBuilding.Tests
         public void Finish_CopiesTheEditedPictureToTheOutputFile_AndCancelCancels()
         {
             string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpeg");
+            File.WriteAllText(output, "an earlier output");
             var form = Open(output: output);
             var drawing = ShowPage(form, "two-pages0.jpeg");
             foreach (string tool in new[] { "rotateRight", "grayScaleCtrl", "cropCtrl" })

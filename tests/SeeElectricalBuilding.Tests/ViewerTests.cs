@@ -121,11 +121,14 @@ namespace SeeElectricalBuilding.Tests
             Assert.Equal(new[] { "2D/3D Plan", "Text", "Cables", "Cubes" }, viewer.ALayersDictionary.Values.Select(l => l.Name));
             var expected = new Dictionary<string, string>
             {
-                { "Poly", "1 LinearPath" }, { "Wall", "6 Quad" }, { "Line", "1 Line" }, { "Elli", "1 EllipticalArc" },
-                { "Text", "1 Text" }, { "Pipe", "3 Bar" }, { "Cube", "6 Quad" }, { "Sphr", "1 Joint" }, { "Pris", "6 Quad" }
+                { "Poly", "2 LinearPath" }, { "Wall", "6 Quad" }, { "Line", "1 Line" }, { "Elli", "1 EllipticalArc" },
+                { "Text", "1 Text" }, { "Pipe", "2 Bar" }, { "Cube", "6 Quad" }, { "Sphr", "1 Joint" }, { "Pris", "6 Quad" }
             };
             Assert.Equal(expected, Kinds(viewer));
             Assert.Equal("Cube4004 ", Layer(viewer, viewer.seeViewerLayout.Entities.OfType<Quad>().First(q => Layer(viewer, q).StartsWith("Cube"))));
+            var ellipse = viewer.seeViewerLayout.Entities.OfType<EllipticalArc>().Single().Vertices;
+            Assert.Equal(ellipse[1].X, ellipse[2].X, 6);
+            Assert.Equal(ellipse[1].Y, ellipse[2].Y, 6);
         }
 
         [Fact]
@@ -151,7 +154,7 @@ namespace SeeElectricalBuilding.Tests
         [InlineData(4, 6)]
         [InlineData(7, 13)]
         [InlineData(8, 12)]
-        [InlineData(12, 19)]
+        [InlineData(12, 18)]
         public void APrism_GetsTheFacesOfItsOutline(int points, int faces)
         {
             var outlines = new Dictionary<int, string>
@@ -182,6 +185,11 @@ namespace SeeElectricalBuilding.Tests
             viewer.seeViewerLayout.Focus();
             Ui.Key("Escape");
             Assert.DoesNotContain(viewer.seeViewerLayout.Entities, e => e.Selected);
+
+            viewer = new SeeViewer(WriteProject("<Component name=\"B\" description=\"Bell\" selected=\"On\">" +
+                "<Sphere><Reference>0,0,0</Reference><Radius>10</Radius><Layer>4</Layer></Sphere></Component>"));
+            Assert.True(viewer.seeViewerLayout.Entities.Single().Selected);
+            Assert.Equal("B - Bell", viewer.Controls["foot"].Text);
         }
 
         [Fact]
@@ -189,15 +197,14 @@ namespace SeeElectricalBuilding.Tests
         {
             var viewer = new SeeViewer(Sample);
             var items = viewer.seeViewerLayout.ContextMenuStrip.Items.Cast<ToolStripMenuItem>().ToList();
-            var layers = new[] { "Cube", "Pipe", "Line1", "Text2" };
+            var layers = new[] { "Cube4004 ", "Pipe3003 ", "Elli1001,Line1001,Poly1001", "Poly2002,Text2002" };
 
             for (int i = 0; i < items.Count; i++)
             {
                 Assert.False(items[i].Visible);
                 items[i].PerformClick();
                 var hidden = viewer.seeViewerLayout.Entities.Where(e => !e.Visible).Select(e => Layer(viewer, e)).ToList();
-                Assert.NotEmpty(hidden);
-                Assert.All(hidden, name => Assert.StartsWith(layers[i], name));
+                Assert.Equal(layers[i], string.Join(",", hidden.Distinct().OrderBy(name => name)));
                 items[i].PerformClick();
                 Assert.All(viewer.seeViewerLayout.Entities, e => Assert.True(e.Visible));
             }

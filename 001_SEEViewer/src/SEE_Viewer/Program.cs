@@ -140,7 +140,7 @@ namespace SeeEyeShotViewer
                     {
                         if (versionKeyName.StartsWith("v4"))
                         {
-                            RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName);
+                            using (RegistryKey versionKey = ndpKey.OpenSubKey(versionKeyName))
                             if (versionKey != null)
                             {
                                 string name = (string) versionKey.GetValue("Version", "");
@@ -155,7 +155,7 @@ namespace SeeEyeShotViewer
                                 {
                                     if (subKeyName == "Full")
                                     {
-                                        RegistryKey subKey = versionKey.OpenSubKey(subKeyName);
+                                        using (RegistryKey subKey = versionKey.OpenSubKey(subKeyName))
                                         if (subKey != null)
                                         {
                                             name = (string) subKey.GetValue("Version", "");

@@ -24,10 +24,10 @@ namespace SeeEyeShotViewer
         // Layer-name prefixes
         //*************************************************************************************
         public const string VIEWER_LINE1 = "Line1";
-        public const string VIEWER_POLYLINE1 = "Polyline1";
-        public const string VIEWER_ELLIPSE1 = "Ellipse1";
+        public const string VIEWER_POLYLINE1 = "Poly1";
+        public const string VIEWER_ELLIPSE1 = "Elli1";
         public const string VIEWER_LINE2 = "Line2";
-        public const string VIEWER_POLYLINE2 = "Polyline2";
+        public const string VIEWER_POLYLINE2 = "Poly2";
         public const string VIEWWR_TEXT2 = "Text2";
 
         //*************************************************************************************

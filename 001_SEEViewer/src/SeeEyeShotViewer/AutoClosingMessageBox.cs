@@ -16,6 +16,7 @@ namespace SeeEyeShotViewer
             _caption = caption;
             _timeoutTimer = new Timer(OnTimerElapsed, null, timeout, Timeout.Infinite);
             MessageBox.Show(text, caption);
+            _timeoutTimer.Dispose();
         }
 
         [DllImport("user32.dll", SetLastError = true)]

@@ -330,7 +330,7 @@ namespace SeeEyeShotViewer
                 ? this.seeViewerLayout.Layers.IndexOf(aLayer)
                 : this.seeViewerLayout.Layers.Add(aLayer);
             var sphere = new Sphere(center, radius);
-            sphere.DrawSphere(this, layer, color, selectable, false);
+            sphere.DrawSphere(this, layer, color, selectable, aSelected);
         }
 
         public void ParsexmlDataCuboid(Dictionary<string, string> aMapOfProperties, double aAngle, int aObjectNumb,
@@ -520,7 +520,7 @@ namespace SeeEyeShotViewer
             if (Math.Abs(start - end) < 0.002 && Math.Abs(start - -1) > 0.002)
             {
                 start = 0;
-                end = 360;
+                end = 2 * Math.PI;
             }
 
             var oEllipse = new EllipticalArc(center, rx, ry, start, end) {Selectable = selectable, Selected = aSelected};
@@ -673,7 +673,7 @@ namespace SeeEyeShotViewer
                 layer = this.seeViewerLayout.Layers.Add(aLayer);
 
             var startPoint = vertex[0];
-            foreach (var endPoint in vertex)
+            foreach (var endPoint in vertex.Skip(1))
             {
                 var bar = new Bar(startPoint, endPoint, thickness, 20);
                 var rotAroundZ = new Rotation((3.14 / 180) * aAngle, new Vector3D(0, 0, 100), vertex.ElementAt(0));
@@ -909,7 +909,7 @@ namespace SeeEyeShotViewer
                 // find it's parents
                 var lindex2 = ent.LayerIndex;
                 var aL2 = this.seeViewerLayout.Layers.ElementAt(lindex2); // get parent layer
-                if (!aL2.Name.StartsWith("Polyline2") && !aL2.Name.StartsWith("Text2") &&
+                if (!aL2.Name.StartsWith("Poly2") && !aL2.Name.StartsWith("Text2") &&
                     !aL2.Name.StartsWith("Line2"))
                     continue;
 
@@ -984,6 +984,8 @@ namespace SeeEyeShotViewer
             }
 
             this.seeViewerLayout.Refresh();
+            this.printPreviewDialog1.Dispose();
+            this._printDocument1.Dispose();
             this._printDocument1 = new PrintDocument();
             this._printDocument1.DefaultPageSettings.PrinterResolution = new PrinterResolution();
             this.printPreviewDialog1 = new PrintPreviewDialog();
@@ -1013,6 +1015,7 @@ namespace SeeEyeShotViewer
             var myGraphics = this.CreateGraphics();
             var s = new Size(this.seeViewerLayout.Width, this.seeViewerLayout.Height);
             this._printDocument1.OriginAtMargins = false;
+            this._memoryImage?.Dispose();
             this._memoryImage = new Bitmap(s.Width, s.Height, myGraphics);
             var memoryGraphics = Graphics.FromImage(this._memoryImage);
             var loc = this.FindForm().PointToScreen(this.seeViewerLayout.Location);
@@ -1025,6 +1028,11 @@ namespace SeeEyeShotViewer
             BitBlt(hDC, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height, hSrcDC, 0, 0, 13369376);
             gdest.ReleaseHdc(hSrcDC);
             gsrc.ReleaseHdc(hDC);
+            gsrc.Dispose();
+            img.Dispose();
+            gdest.Dispose();
+            memoryGraphics.Dispose();
+            myGraphics.Dispose();
             this._memoryImage.Save("SeeEyeShotViewer.bmp", ImageFormat.Bmp);
             this.seeViewerLayout.ToolBar.Visible = true;
             this.TopMost = false;

@@ -162,7 +162,7 @@ namespace SeePdfConverter
 			{
 				string name          = listView.Items[index].Text;
 				string path          = tempDirectory + name;
-				if(outputFile != "") File.Copy(path, outputFile);
+				if(outputFile != "") File.Copy(path, outputFile, true);
 				else                 outputFile = path;
 			}
 
@@ -370,7 +370,7 @@ namespace SeePdfConverter
 				
 				for(int idx = 0; idx < pageCount; idx++)
 				{
-					string pictureName = tempDirectory + Path.DirectorySeparatorChar + fileName + idx + extension;
+					string pictureName = tempDirectory + Path.DirectorySeparatorChar + fileName + idx.ToString("D" + pageCount.ToString().Length) + extension;
 					if(! viewer.WriteBitmap(idx, BitmapFormat.bf_RGBA, pictureName, 0, 0, 0, 0))
 						MessageBox.Show("Saving the file was not successful!\n" + pictureName);
 				}

@@ -54,10 +54,11 @@ namespace SeePdfConverter
 		//--------------------------------------------------------------------------------
 		public void OnDraw()
 		{
+			Bitmap loaded = LoadPicture(filePath);
+			pictureFormat = loaded.RawFormat;
 			if (picture != null)
 				picture.Dispose();
-			picture       = LoadPicture(filePath);
-			pictureFormat = picture.RawFormat;
+			picture       = loaded;
 			Invalidate();
 		}
 
@@ -100,7 +101,11 @@ namespace SeePdfConverter
 
 		public void OnGrayscale(object sender, EventArgs e)
 		{
-			Bitmap gray = picture.Clone(new Rectangle(0, 0, picture.Width, picture.Height), picture.PixelFormat);
+			// an indexed picture (GIF) cannot be drawn on: its gray copy is in full colour, at its resolution
+			bool indexed = (picture.PixelFormat & PixelFormat.Indexed) != 0;
+			Bitmap gray = indexed ? new Bitmap(picture) : picture.Clone(new Rectangle(0, 0, picture.Width, picture.Height), picture.PixelFormat);
+			if (indexed)
+				gray.SetResolution(picture.HorizontalResolution, picture.VerticalResolution);
 			ImageAttributes attributes = new ImageAttributes();
 			float[] luminance = { 0.299f, 0.587f, 0.114f };
 			attributes.SetColorMatrix(new ColorMatrix(new float[][] {
@@ -111,6 +116,7 @@ namespace SeePdfConverter
 				new float[] { 0, 0, 0, 0, 1 } }));
 			using (Graphics graphics = Graphics.FromImage(gray))
 				graphics.DrawImage(picture, new Rectangle(0, 0, gray.Width, gray.Height), 0, 0, picture.Width, picture.Height, GraphicsUnit.Pixel, attributes);
+			attributes.Dispose();
 			Replace(gray);
 		}
 

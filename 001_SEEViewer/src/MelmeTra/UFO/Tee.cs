@@ -183,7 +183,6 @@ namespace SeeEyeShotViewer
             aSeeLayoutViewer.AddEntity(q0, layerIndex, ref _mColor);
             aSeeLayoutViewer.AddEntity(q1, layerIndex, ref _mColor);
             aSeeLayoutViewer.AddEntity(q2, layerIndex, ref _mColor);
-            aSeeLayoutViewer.AddEntity(q3, layerIndex, ref _mColor);
             aSeeLayoutViewer.AddEntity(q4, layerIndex, ref _mColor);
             aSeeLayoutViewer.AddEntity(q5, layerIndex, ref _mColor);
             aSeeLayoutViewer.AddEntity(q6, layerIndex, ref _mColor);
