@@ -111,7 +111,6 @@ namespace SeeEyeShotViewer
             Quad q0;
             Quad q1;
             Quad q2;
-            Quad q3;
             Quad q4;
             Quad q5;
 
@@ -160,7 +159,6 @@ namespace SeeEyeShotViewer
             q0 = new Quad(p0, p1, p10, p11);
             q1 = new Quad(p4, p5, p6, p7);
             q2 = new Quad(p2, p3, p8, p9);
-             q3 = new Quad(p0, p12 , p13 , p1);
 
             q4 = new Quad(p0, p12, p23, p11);
             q5 = new Quad(p11, p23, p22, p10);
@@ -202,7 +200,6 @@ namespace SeeEyeShotViewer
             q0.Selectable = bSelectable;
             q1.Selectable = bSelectable;
             q2.Selectable = bSelectable;
-            q3.Selectable = bSelectable;
             q4.Selectable = bSelectable;
             q5.Selectable = bSelectable;
             q6.Selectable = bSelectable;
@@ -225,7 +222,6 @@ namespace SeeEyeShotViewer
                 q0.Selected = A_Selected;
                 q1.Selected = A_Selected;
                 q2.Selected = A_Selected;
-                q3.Selected = A_Selected;
                 q4.Selected = A_Selected;
                 q5.Selected = A_Selected;
                 q6.Selected = A_Selected;
