@@ -106,7 +106,7 @@ namespace SeeEyeShotViewer
 
         }
 
-        public void DrawCrossFrom(SeeViewer aSeeLayoutViewer, int layerIndex, List<Point3D> list, double A_height, double angle, bool A_Selected, bool bSelectable)
+        public void DrawCrossForm(SeeViewer aSeeLayoutViewer, int layerIndex, List<Point3D> list, double A_height, double angle, bool A_Selected, bool bSelectable)
         {
             Quad q0;
             Quad q1;
@@ -250,7 +250,7 @@ namespace SeeEyeShotViewer
             }
             else if (list.Count == 12)
             {
-                DrawCrossFrom(aSeeLayoutViewer, layerIndex, list, A_height, angle, A_Selected, bSelectable);
+                DrawCrossForm(aSeeLayoutViewer, layerIndex, list, A_height, angle, A_Selected, bSelectable);
             }
 
             Quad q0 = new Quad(new Point3D(0, 0, 0), new Point3D(0, 0, 0), new Point3D(0, 0, 0), new Point3D(0, 0, 0));

@@ -384,9 +384,9 @@ namespace SeeEyeShotViewer
                 layer = this.seeViewerLayout.Layers.IndexOf(aLayer);
             else
                 layer = this.seeViewerLayout.Layers.Add(aLayer);
-            var myCube = new Cuboid(orig, width, length, height, aAngle, color);
+            var myCuboid = new Cuboid(orig, width, length, height, aAngle, color);
             ++this._counterC;
-            myCube.DrawCuboid(this, layer, color, aAngle, selectable, aSelected);
+            myCuboid.DrawCuboid(this, layer, color, aAngle, selectable, aSelected);
         }
 
         public void ParsexmlDataPrism(Dictionary<string, string> aMapOfProperties, double aAngle, int aObjectNumb,
@@ -430,9 +430,9 @@ namespace SeeEyeShotViewer
                 layer = this.seeViewerLayout.Layers.IndexOf(aLayer);
             else
                 layer = this.seeViewerLayout.Layers.Add(aLayer);
-            var myCube = new Prism(color);
+            var myPrism = new Prism(color);
             ++this._counterC;
-            myCube.DrawPrism(this, layer, vertex, height, aAngle, aSelected, selectable);
+            myPrism.DrawPrism(this, layer, vertex, height, aAngle, aSelected, selectable);
         }
 
         public void ParseXmlCube(Dictionary<string, string> aMapOfProperties, double aAngle, int aObjectNumb,
