@@ -28,12 +28,12 @@ namespace SeeEyeShotViewer
         public const string VIEWER_ELLIPSE1 = "Elli1";
         public const string VIEWER_LINE2 = "Line2";
         public const string VIEWER_POLYLINE2 = "Poly2";
-        public const string VIEWWR_TEXT2 = "Text2";
+        public const string VIEWER_TEXT2 = "Text2";
 
         //*************************************************************************************
         // Xml: project, components and their attributes
         //*************************************************************************************
-        public const string XLM_TAG_PROJECT = "Project";
+        public const string XML_TAG_PROJECT = "Project";
         public const string XML_TAG_COMPONENTS = "Components";
         public const string XML_TAG_COMPONENT = "Component";
         public const string XML_TAG_ATTRIBUTE_LANGUAGE = "language";
@@ -61,7 +61,7 @@ namespace SeeEyeShotViewer
         // Xml: properties of a geometry
         //*************************************************************************************
         public const string XML_TAG_POINT = "Point";
-        public const string MXL_TAG_REFERENCE = "Reference";
+        public const string XML_TAG_REFERENCE = "Reference";
         public const string XML_TAG_COLOR = "Color";
         public const string XML_TAG_WIDTH = "Width";
         public const string XML_TAG_HEIGHT = "Height";

@@ -83,7 +83,7 @@ namespace SeeEyeShotViewer
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(aStrFilePath);
             var close = "";
-            var oNodeList = xmlDoc.GetElementsByTagName(SeeDefine.XLM_TAG_PROJECT);
+            var oNodeList = xmlDoc.GetElementsByTagName(SeeDefine.XML_TAG_PROJECT);
             foreach (XmlNode root in oNodeList)
             {
                 var element = (XmlElement) root;
@@ -250,7 +250,7 @@ namespace SeeEyeShotViewer
             {
                 var pName = pair.Key;
                 var pValue = pair.Value;
-                if (pName.StartsWith(SeeDefine.MXL_TAG_REFERENCE))
+                if (pName.StartsWith(SeeDefine.XML_TAG_REFERENCE))
                     center = Tools.ConvertStringValueToDataPoint(pValue);
                 else if (pName.StartsWith(SeeDefine.XML_TAG_COLOR))
                 {
@@ -302,7 +302,7 @@ namespace SeeEyeShotViewer
             {
                 var pName = pair.Key;
                 var pValue = pair.Value;
-                if (pName.StartsWith(SeeDefine.MXL_TAG_REFERENCE))
+                if (pName.StartsWith(SeeDefine.XML_TAG_REFERENCE))
                     center = Tools.ConvertStringValueToDataPoint(pValue);
                 else if (pName.StartsWith(SeeDefine.XML_TAG_COLOR))
                 {
@@ -351,7 +351,7 @@ namespace SeeEyeShotViewer
                 {
                     color = Tools.ConvertStringValueToColor(pValue);
                 }
-                else if (pName.StartsWith(SeeDefine.MXL_TAG_REFERENCE))
+                else if (pName.StartsWith(SeeDefine.XML_TAG_REFERENCE))
                 {
                     orig = Tools.ConvertStringValueToDataPoint(pValue);
                 }
@@ -446,7 +446,7 @@ namespace SeeEyeShotViewer
             {
                 var pName = pair.Key;
                 var pValue = pair.Value;
-                if (pName.StartsWith(SeeDefine.MXL_TAG_REFERENCE))
+                if (pName.StartsWith(SeeDefine.XML_TAG_REFERENCE))
                     orig = Tools.ConvertStringValueToDataPoint(pValue);
                 else if (pName.StartsWith(SeeDefine.XML_TAG_COLOR))
                 {
@@ -490,7 +490,7 @@ namespace SeeEyeShotViewer
             {
                 var pName = pair.Key;
                 var pValue = pair.Value;
-                if (pName.StartsWith(SeeDefine.MXL_TAG_REFERENCE))
+                if (pName.StartsWith(SeeDefine.XML_TAG_REFERENCE))
                     center = Tools.ConvertStringValueToDataPoint(pValue);
                 if (pName.StartsWith(SeeDefine.XML_TAG_STARTANGLE))
                     start = Tools.ConvertStringDValueToAngleR(pValue);
@@ -763,7 +763,7 @@ namespace SeeEyeShotViewer
                     aL2.Name.StartsWith(SeeDefine.VIEWER_POLYLINE1) ||
                     aL2.Name.StartsWith(SeeDefine.VIEWER_ELLIPSE1) ||
                     aL2.Name.StartsWith(SeeDefine.VIEWER_POLYLINE2) ||
-                    aL2.Name.StartsWith(SeeDefine.VIEWWR_TEXT2) ||
+                    aL2.Name.StartsWith(SeeDefine.VIEWER_TEXT2) ||
                     aL2.Name.StartsWith(SeeDefine.VIEWER_LINE2))
                 {
                     ent.Selectable = false;
