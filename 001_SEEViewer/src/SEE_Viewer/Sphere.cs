@@ -16,14 +16,14 @@ namespace SeeEyeShotViewer
     internal class Sphere
     {
         private readonly Point3D m_reference;
-        private readonly double m_raduis;
+        private readonly double m_radius;
         private readonly Joint pJoint;
  
         public Sphere(Point3D reference, double radius)
         {
             m_reference = reference;
-            m_raduis = radius;
-            pJoint = new Joint(m_reference, m_raduis, 5);
+            m_radius = radius;
+            pJoint = new Joint(m_reference, m_radius, 5);
         }
         public void DrawSphere(SeeViewer see, int layerIndex, Color color, bool aSelectable,bool aSelected = false)
         {

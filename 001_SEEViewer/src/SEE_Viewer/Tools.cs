@@ -40,7 +40,7 @@ namespace SeeEyeShotViewer
         //*************************************************************************************
         //*************************************************************************************
 
-        public static double ConvertStringValueToDataInteger(string strValue)
+        public static double ConvertStringValueToDataLength(string strValue)
         {
             double x = ConvertStringValueToDouble(strValue) * MMultiplier;
             return x;
@@ -139,23 +139,23 @@ namespace SeeEyeShotViewer
             double distance = Math.Sqrt((p1.X - p2.X) * (p1.X - p2.X) + (p1.Y - p2.Y) * (p1.Y - p2.Y));
             return distance;
         }
-        public static void RotationXy(Point3D aRefrence, ref Point3D p, double angle)
+        public static void RotationXy(Point3D aReference, ref Point3D p, double angle)
         {
-            double sinO = Math.Cos(angle * Math.PI / 180);
-            double cosO = Math.Sin(angle * Math.PI / 180);
-            sinO = Math.Round(sinO, 4, MidpointRounding.ToEven);
-            cosO = Math.Round(cosO, 4, MidpointRounding.AwayFromZero);
+            double cosO = Math.Cos(angle * Math.PI / 180);
+            double sinO = Math.Sin(angle * Math.PI / 180);
+            cosO = Math.Round(cosO, 4, MidpointRounding.ToEven);
+            sinO = Math.Round(sinO, 4, MidpointRounding.AwayFromZero);
             var rotationMatrix = new Matrix(2, 2);
             var pointMatrix = new Matrix(1, 2);
-            rotationMatrix[0, 0] = sinO;
-            rotationMatrix[1, 0] = -cosO;
-            rotationMatrix[0, 1] = cosO;
-            rotationMatrix[1, 1] = sinO;
-            pointMatrix[0, 0] = p.X - aRefrence.X;
-            pointMatrix[0, 1] = p.Y - aRefrence.Y;
+            rotationMatrix[0, 0] = cosO;
+            rotationMatrix[1, 0] = -sinO;
+            rotationMatrix[0, 1] = sinO;
+            rotationMatrix[1, 1] = cosO;
+            pointMatrix[0, 0] = p.X - aReference.X;
+            pointMatrix[0, 1] = p.Y - aReference.Y;
             Matrix resultMatrix = Matrix.Multiplication(rotationMatrix, pointMatrix);
-            p.X = aRefrence.X + resultMatrix[0, 0];
-            p.Y = aRefrence.Y + resultMatrix[0, 1];
+            p.X = aReference.X + resultMatrix[0, 0];
+            p.Y = aReference.Y + resultMatrix[0, 1];
         }
     }
 }

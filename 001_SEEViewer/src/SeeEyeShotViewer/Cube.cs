@@ -10,19 +10,19 @@ namespace SeeEyeShotViewer
     class Cube
     {
         private SeeViewer see;
-        public void DrawCube(SeeViewer aSee3DViewer, Point3D aOrigin, double aRaduis, int layerIndex, System.Drawing.Color color, double aAngle, bool aSelectable, bool selected = false)
+        public void DrawCube(SeeViewer aSee3DViewer, Point3D aOrigin, double aRadius, int layerIndex, System.Drawing.Color color, double aAngle, bool aSelectable, bool selected = false)
         {
             see = aSee3DViewer;
-            aRaduis /= 2;
-            var p1 = new Point3D(aOrigin.X - aRaduis, aOrigin.Y - aRaduis, aOrigin.Z - aRaduis);
-            var p2 = new Point3D(aOrigin.X - aRaduis, aOrigin.Y + aRaduis, aOrigin.Z - aRaduis);
-            var p3 = new Point3D(aOrigin.X - aRaduis, aOrigin.Y + aRaduis, aOrigin.Z + aRaduis);
-            var p4 = new Point3D(aOrigin.X - aRaduis, aOrigin.Y - aRaduis, aOrigin.Z + aRaduis);
+            aRadius /= 2;
+            var p1 = new Point3D(aOrigin.X - aRadius, aOrigin.Y - aRadius, aOrigin.Z - aRadius);
+            var p2 = new Point3D(aOrigin.X - aRadius, aOrigin.Y + aRadius, aOrigin.Z - aRadius);
+            var p3 = new Point3D(aOrigin.X - aRadius, aOrigin.Y + aRadius, aOrigin.Z + aRadius);
+            var p4 = new Point3D(aOrigin.X - aRadius, aOrigin.Y - aRadius, aOrigin.Z + aRadius);
 
-            var p5 = new Point3D(aOrigin.X + aRaduis, aOrigin.Y - aRaduis, aOrigin.Z - aRaduis);
-            var p6 = new Point3D(aOrigin.X + aRaduis, aOrigin.Y + aRaduis, aOrigin.Z - aRaduis);
-            var p7 = new Point3D(aOrigin.X + aRaduis, aOrigin.Y + aRaduis, aOrigin.Z + aRaduis);
-            var p8 = new Point3D(aOrigin.X + aRaduis, aOrigin.Y - aRaduis, aOrigin.Z + aRaduis);
+            var p5 = new Point3D(aOrigin.X + aRadius, aOrigin.Y - aRadius, aOrigin.Z - aRadius);
+            var p6 = new Point3D(aOrigin.X + aRadius, aOrigin.Y + aRadius, aOrigin.Z - aRadius);
+            var p7 = new Point3D(aOrigin.X + aRadius, aOrigin.Y + aRadius, aOrigin.Z + aRadius);
+            var p8 = new Point3D(aOrigin.X + aRadius, aOrigin.Y - aRadius, aOrigin.Z + aRadius);
 
             var q1 = new Quad(p1, p2, p3, p4);
             var q2 = new Quad(p4, p8, p5, p1);

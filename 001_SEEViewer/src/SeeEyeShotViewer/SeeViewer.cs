@@ -310,7 +310,7 @@ namespace SeeEyeShotViewer
                 }
                 else if (pName.StartsWith(SeeDefine.XML_TAG_RADIUS))
                 {
-                    radius = Tools.ConvertStringValueToDataInteger(pValue);
+                    radius = Tools.ConvertStringValueToDataLength(pValue);
                 }
                 else if (pName.StartsWith(SeeDefine.XML_TAG_LAYER))
                 {
@@ -357,15 +357,15 @@ namespace SeeEyeShotViewer
                 }
                 else if (pName.StartsWith(SeeDefine.XML_TAG_WIDTH))
                 {
-                    width = Tools.ConvertStringValueToDataInteger(pValue);
+                    width = Tools.ConvertStringValueToDataLength(pValue);
                 }
                 else if (pName.StartsWith(SeeDefine.XML_TAG_HEIGHT))
                 {
-                    height = Tools.ConvertStringValueToDataInteger(pValue);
+                    height = Tools.ConvertStringValueToDataLength(pValue);
                 }
                 else if (pName.StartsWith(SeeDefine.XML_TAG_LENGTH))
                 {
-                    length = Tools.ConvertStringValueToDataInteger(pValue);
+                    length = Tools.ConvertStringValueToDataLength(pValue);
                 }
                 else if (pName.StartsWith("Layer"))
                 {
@@ -411,7 +411,7 @@ namespace SeeEyeShotViewer
                 }
                 else if (pName.StartsWith("Height"))
                 {
-                    height = Tools.ConvertStringValueToDataInteger(pValue);
+                    height = Tools.ConvertStringValueToDataLength(pValue);
                 }
                 else if (pName.StartsWith("Layer"))
                 {
@@ -454,7 +454,7 @@ namespace SeeEyeShotViewer
                 }
                 else if (pName.StartsWith(SeeDefine.XML_TAG_WIDTH))
                 {
-                    width = Tools.ConvertStringValueToDataInteger(pValue);
+                    width = Tools.ConvertStringValueToDataLength(pValue);
                 }
                 else if (pName.StartsWith(SeeDefine.XML_TAG_LAYER))
                 {
@@ -497,9 +497,9 @@ namespace SeeEyeShotViewer
                 else if (pName.StartsWith(SeeDefine.XML_TAG_ENDANGLE))
                     end = Tools.ConvertStringDValueToAngleR(pValue);
                 else if (pName.StartsWith(SeeDefine.XML_TAG_RADIUSX))
-                    rx = Tools.ConvertStringValueToDataInteger(pValue);
+                    rx = Tools.ConvertStringValueToDataLength(pValue);
                 else if (pName.StartsWith(SeeDefine.XML_TAG_RADIUSY))
-                    ry = Tools.ConvertStringValueToDataInteger(pValue);
+                    ry = Tools.ConvertStringValueToDataLength(pValue);
                 else if (pName.StartsWith(SeeDefine.XML_TAG_COLOR))
                     color = Tools.ConvertStringValueToColor(pValue);
                 else if (pName.StartsWith(SeeDefine.XML_TAG_LAYER))
