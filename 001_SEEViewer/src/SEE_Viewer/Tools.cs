@@ -22,8 +22,7 @@ namespace SeeEyeShotViewer
 
         public static Point3D ConvertStringValueToDataPoint(string strValue)
         {
-            string mystr = strValue;
-            string[] parsingString = mystr.Split(',');
+            string[] parsingString = strValue.Split(',');
             if (parsingString.Count() == 3)
             {
                 double x = ConvertStringValueToDouble(parsingString[0]) * MMultiplier;

@@ -162,7 +162,7 @@ namespace SeeEyeShotViewer
                     var value = pElement.InnerText;
                     if (propertyName == SeeDefine.XML_TAG_POINT)
                     {
-                        var indexElem = count++;
+                        count++;
                         oMapOfProperties.Add(propertyName + count, value);
                     }
                     else
