@@ -59,9 +59,9 @@ namespace SeeEyeShotViewer
                 _strPath = "SeeEyeShotViewer.xml";
                 if (args.Length > 0)
                 {
-                    var List = Environment.GetCommandLineArgs().ToList();
+                    var commandLineArgs = Environment.GetCommandLineArgs().ToList();
 
-                    foreach (string strArg in List)
+                    foreach (string strArg in commandLineArgs)
                     {
                         if (strArg.StartsWith("/") && strArg.Length == 2)
                         {
