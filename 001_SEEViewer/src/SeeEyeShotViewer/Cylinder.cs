@@ -8,19 +8,19 @@ namespace SeeEyeShotViewer
     {
         public Cylinder()
         {
-            ListOfEntites = new List<Entity>();
+            ListOfEntities = new List<Entity>();
         }
 
         public string SName { get => sName; set => sName = value; }
-        public List<Entity> ListOfEntites { get => listOfEntites; set => listOfEntites = value; }
+        public List<Entity> ListOfEntities { get => listOfEntities; set => listOfEntities = value; }
 
-        private List<Entity> listOfEntites;
+        private List<Entity> listOfEntities;
 
         string sName;
 
         public void AddEntityToList(Entity ent)
         {
-            listOfEntites.Add(ent);
+            listOfEntities.Add(ent);
         }
     }
 }

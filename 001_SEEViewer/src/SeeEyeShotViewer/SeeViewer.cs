@@ -934,7 +934,7 @@ namespace SeeEyeShotViewer
             this.seeViewerLayout.Entities.Add(ent, layerIndex, color);
         }
 
-        internal void SetLangage(EbLanguageId lgID)
+        internal void SetLanguage(EbLanguageId lgID)
         {
             var close = this._closeDic[lgID];
             this.close.Text = close;
